@@ -46,7 +46,7 @@ internal partial class Module1
         // twice is harmless.
         if (*(byte*)((IntPtr)b + 4) != 0)
         {
-            LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)b);
+            LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)b);
             *(sbyte*)((IntPtr)b + 4) = 0;
         }
     }
@@ -57,7 +57,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe int AcquireLockGuard(ATL.CriticalSectionGuard* b)
     {
-        EnterCriticalSection(*(_RTL_CRITICAL_SECTION**)b);
+        EnterCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)b);
         *(sbyte*)((IntPtr)b + 4) = 1;
         return 0;
     }
@@ -87,7 +87,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ForceUnlock(ATL.CriticalSectionGuard* b)
     {
-        LeaveCriticalSection(*(_RTL_CRITICAL_SECTION**)b);
+        LeaveCriticalSection((_RTL_CRITICAL_SECTION*)*(int*)b);
         *(sbyte*)((IntPtr)b + 4) = 0;
     }
 

@@ -159,4 +159,144 @@ namespace std
         {
         }
     }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct input_iterator_tag
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct forward_iterator_tag
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct bidirectional_iterator_tag
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct random_access_iterator_tag
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct _Nonscalar_ptr_iterator_tag
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct _Range_checked_iterator_tag
+    {
+    }
+
+    /// <summary>
+    /// The message string, a CopyableBlock, sits at offset 12.
+    /// </summary>
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct runtime_error
+    {
+    }
+
+    /// <summary>
+    /// Offset 0 the 32-bit data address, 4 the size, 8 the reserved size; ByteBuffer is laid
+    /// out the same way.
+    /// </summary>
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ByteStringBuffer
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ByteBuffer
+    {
+    }
+
+    /// <summary>
+    /// Offset 4 the first element, offset 8 one past the last.
+    /// </summary>
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct VectorBase
+    {
+    }
+
+    /// <summary>
+    /// Offset 4 the head node, offset 8 the element count. An iterator holds the owning list at
+    /// offset 0 and its node at offset 4.
+    /// </summary>
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ListBase
+    {
+        [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8), DebugInfoInPDB, MiscellaneousBits(64)]
+        internal struct ListIterator
+        {
+        }
+
+        [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8), DebugInfoInPDB, MiscellaneousBits(64)]
+        internal struct ListConstIterator
+        {
+        }
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ListNodeBase
+    {
+        /// <summary>
+        /// Offset 0 the previous node, offset 4 the next node, offset 8 the value, a CopyableBlock.
+        /// </summary>
+        [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 36), DebugInfoInPDB, MiscellaneousBits(64)]
+        internal struct _Node
+        {
+        }
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ListHead
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ListNodeLinkSlot
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct ListResetHolder
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct AllocatorHolder
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct AllocatorRef
+    {
+    }
+
+    /// <summary>
+    /// A string iterator: offset 0 the string, offset 4 a pointer into its text.
+    /// </summary>
+    [NativeCppClass, StructLayout(LayoutKind.Sequential, Size = 8), DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct StringSpan
+    {
+    }
+
+    /// <summary>
+    /// A wide string, laid out like CopyableBlock with 2-byte characters.
+    /// </summary>
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct StringView
+    {
+    }
+
+    [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+    internal struct OutputStream
+    {
+        [NativeCppClass, DebugInfoInPDB, MiscellaneousBits(64)]
+        internal struct sentry
+        {
+        }
+    }
 }
