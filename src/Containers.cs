@@ -33,8 +33,7 @@ internal unsafe partial class Module1
     internal static unsafe void CopyConstructBlock(CopyableBlock* block, CopyableBlock* _Right)
     {
         NativeMemory.Clear(block, 28);
-        sbyte* text = GetCString(_Right);
-        AssignRange(block, text, text + *(int*)((nint)_Right + 20));
+        ecu(block, _Right);
     }
 
     internal static unsafe CopyableBlock* ecu(CopyableBlock* block, CopyableBlock* _Right)
