@@ -142,8 +142,8 @@ internal unsafe partial class Module1
     {
         if (CheckArgument(CurrentCommand, iArgumentIndex, bFinalArgument, i_Wanted) != 0)
             return 1;
-        sbyte* text = (sbyte*)GetArgumentValue(CurrentCommand, iArgumentIndex);
-        AssignRange(str_Value, text, text + GetArgumentEntry(CurrentCommand, iArgumentIndex)[2]);
+        int* entry = GetArgumentEntry(CurrentCommand, iArgumentIndex);
+        AssignRange(str_Value, (sbyte*)entry[1], (sbyte*)entry[1] + entry[2]);
         return 0;
     }
 
@@ -176,8 +176,9 @@ internal unsafe partial class Module1
     {
         if (CheckArgument(CurrentCommand, iArgumentIndex, bFinalArgument, 5) != 0)
             return 1;
-        *ppBlockData = (IRSScpiBlockData*)GetArgumentValue(CurrentCommand, iArgumentIndex);
-        *iBlockSize = GetArgumentEntry(CurrentCommand, iArgumentIndex)[2];
+        int* entry = GetArgumentEntry(CurrentCommand, iArgumentIndex);
+        *ppBlockData = (IRSScpiBlockData*)entry[1];
+        *iBlockSize = entry[2];
         return 0;
     }
 

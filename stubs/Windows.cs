@@ -96,7 +96,7 @@ internal unsafe partial class Module1
 
     internal static void ecq(uint block)
     {
-        delete((void*)block);
+        FreeMemory(block);
     }
 
     /// <summary>
