@@ -131,10 +131,9 @@ internal unsafe partial class Module1
             ListBase.ListConstIterator where;
             ListBase.ListIterator first, last;
             EraseAllNodes(list);
-            ListNodeBase._Node* head = (ListNodeBase._Node*)*(int*)((nint)other + 4);
-            InitListConstIterator(&where, (ListNodeBase._Node*)*(int*)((nint)list + 4), list);
-            InitListIterator(&first, (ListNodeBase._Node*)*(int*)NodeNextSlot(head), other);
-            InitListIterator(&last, head, other);
+            CreateListConstIterator(list, &where);
+            CreateListIterator(other, &last);
+            InitListIterator(&first, (ListNodeBase._Node*)*(int*)NodeNextSlot(GetIteratorNode(&last)), other);
             InsertRange(list, where, first, last);
         }
         return target;

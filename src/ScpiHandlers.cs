@@ -93,7 +93,7 @@ internal unsafe partial class Module1
         InitVal(ref Value);
         if (!query(ref Value, SuffixOf(CurrentCommand), SubServiceOf(CurrentCommand)))
             return refused(_this, CurrentCommand);
-        return WriteText((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+        return WriteText(CurrentCommand, Value, true);
     }
 
     private static unsafe int AnswerDouble(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand, DoubleQuery query, delegate*<SymeRel.CScpiCommandTemplates*, SymeRel.CScpiSinkFramework.CommandExecutionData*, int> refused)
@@ -525,7 +525,7 @@ internal unsafe partial class Module1
         double[] Value = null;
         if (ReadSuffixArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Trace, 0, true) != 0)
             return 1;
-        int[] Suffix = new int[] { *(int*)((nint)CurrentCommand + 16), Trace };
+        int[] Suffix = new int[] { SuffixOf(CurrentCommand)[0], Trace };
         if (!RemoteStandalone.DotNetLink.getDataFormat(ref bOnlyAscii, Suffix, SubServiceOf(CurrentCommand)))
             return SetErrorCodeB(_this, CurrentCommand);
         InitVal(ref Value);

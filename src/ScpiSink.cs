@@ -194,25 +194,25 @@ internal unsafe partial class Module1
         return 0;
     }
 
-    private static unsafe int WriteText(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, string text, bool bComplete)
+    private static unsafe int WriteText(CScpiSinkFramework.CommandExecutionData* CurrentCommand, string text, bool bComplete)
     {
         fixed (byte* data = Encoding.Latin1.GetBytes(text))
-            return ReadByteBuffer(framework, CurrentCommand, (sbyte*)data, text.Length, bComplete);
+            return ReadByteBuffer(CurrentCommand, (sbyte*)data, text.Length, bComplete);
     }
 
     internal static unsafe int ReadDoubleValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, double d_Value, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
-        return WriteText(null, CurrentCommand, d_Value.ToString(CultureInfo.InvariantCulture), bComplete);
+        return WriteText(CurrentCommand, d_Value.ToString(CultureInfo.InvariantCulture), bComplete);
     }
 
     internal static unsafe int ReadIntValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, int iValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
-        return WriteText(null, CurrentCommand, iValue.ToString(CultureInfo.InvariantCulture), bComplete);
+        return WriteText(CurrentCommand, iValue.ToString(CultureInfo.InvariantCulture), bComplete);
     }
 
     internal static unsafe int ReadBoolValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U1)] bool bValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
-        return WriteText(null, CurrentCommand, bValue ? "1" : "0", bComplete);
+        return WriteText(CurrentCommand, bValue ? "1" : "0", bComplete);
     }
 
     /// <summary>
@@ -221,7 +221,7 @@ internal unsafe partial class Module1
     internal static unsafe int ReadBinaryData(CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         string length = iDataSize.ToString(CultureInfo.InvariantCulture);
-        WriteText(null, CurrentCommand, "#" + length.Length + length, true);
+        WriteText(CurrentCommand, "#" + length.Length + length, true);
         return ReadByteBuffer(CurrentCommand, pData, iDataSize, bComplete);
     }
 
