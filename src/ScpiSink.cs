@@ -112,7 +112,7 @@ internal unsafe partial class Module1
         double value;
         if (ReadDoubleArgument(CurrentCommand, &value, iArgumentIndex, bFinalArgument) != 0)
             return 1;
-        *i_Value = (int)Math.Round(value);
+        *i_Value = (int)Math.Round(value, MidpointRounding.AwayFromZero);
         return 0;
     }
 

@@ -42,6 +42,8 @@ public unsafe class ScpiTests
         Assert.Equal("Maker,Model,1,2", ScpiHost.Execute("*IDN?"));
         ScpiHost.Execute("INP:ATT 9.6");
         Assert.Equal("10", ScpiHost.Execute("INP:ATT?"));
+        ScpiHost.Execute("INP:ATT 2.5");
+        Assert.Equal("3", ScpiHost.Execute("INP:ATT?"));
         ScpiHost.Execute("INP:EATT:AUT 0");
         Assert.Equal("0", ScpiHost.Execute("INP:EATT:AUT?"));
         ScpiHost.Execute("CALC:FEED 'XTIM:DDEM, IQ'");
