@@ -17,11 +17,6 @@ internal unsafe partial class Module1
         return (sbyte*)*(int*)((nint)block + 4);
     }
 
-    internal static unsafe sbyte* ecw(CopyableBlock* block)
-    {
-        return GetCString(block);
-    }
-
     internal static unsafe char* GetWideCString(StringView* view)
     {
         return (char*)*(int*)((nint)view + 4);
@@ -33,10 +28,10 @@ internal unsafe partial class Module1
     internal static unsafe void CopyConstructBlock(CopyableBlock* block, CopyableBlock* _Right)
     {
         NativeMemory.Clear(block, 28);
-        ecu(block, _Right);
+        AssignBlock(block, _Right);
     }
 
-    internal static unsafe CopyableBlock* ecu(CopyableBlock* block, CopyableBlock* _Right)
+    internal static unsafe CopyableBlock* AssignBlock(CopyableBlock* block, CopyableBlock* _Right)
     {
         if (block != _Right)
         {
@@ -53,11 +48,6 @@ internal unsafe partial class Module1
     {
         delete((void*)*(int*)((nint)block + 4));
         NativeMemory.Clear(block, 28);
-    }
-
-    internal static unsafe void ecv(CopyableBlock* block)
-    {
-        DestructBlock(block);
     }
 
     /// <summary>
@@ -103,7 +93,7 @@ internal unsafe partial class Module1
     /// Deep copy of a wide string laid out as StringView; assigning a string to itself does
     /// nothing.
     /// </summary>
-    internal static unsafe AssignableRecord* ecx(AssignableRecord* target, AssignableRecord* source)
+    internal static unsafe AssignableRecord* AssignWideString(AssignableRecord* target, AssignableRecord* source)
     {
         if (target != source)
         {
@@ -122,7 +112,7 @@ internal unsafe partial class Module1
     /// Copy-assigns a list laid out as ListBase: the target's nodes are erased and copies of the
     /// source's inserted.
     /// </summary>
-    internal static unsafe LinkedRecord* eed(LinkedRecord* target, LinkedRecord* source)
+    internal static unsafe LinkedRecord* AssignList(LinkedRecord* target, LinkedRecord* source)
     {
         if (target != source)
         {
@@ -193,7 +183,7 @@ internal unsafe partial class Module1
     /// Allocates _Count bytes and takes byte i from _Source + i * _Stride, or zeroes them when
     /// the source is 0; data, size and reserved are then set.
     /// </summary>
-    internal static unsafe void dcf(ByteStringBuffer* buffer, uint _Count, int _Source, uint _Stride)
+    internal static unsafe void FillBuffer(ByteStringBuffer* buffer, uint _Count, int _Source, uint _Stride)
     {
         byte* data = _Count == 0 ? null : (byte*)@new(_Count);
         if (_Source != 0)
@@ -208,26 +198,15 @@ internal unsafe partial class Module1
 
     internal static unsafe void FillBuffer(ByteBuffer* buffer, uint _Count, int _Source, uint _Stride)
     {
-        dcf((ByteStringBuffer*)buffer, _Count, _Source, _Stride);
+        FillBuffer((ByteStringBuffer*)buffer, _Count, _Source, _Stride);
     }
 
     /// <summary>
-    /// The element copies: each copies one 4-byte element and returns the target.
+    /// Copies one 4-byte element and returns the target.
     /// </summary>
     private static unsafe T* CopyElement<T>(T* _Dest, T* _Src) where T : unmanaged
     {
         *(int*)_Dest = *(int*)_Src;
         return _Dest;
     }
-
-    internal static unsafe ATL.ElementRefA* cql(ATL.ElementRefA* _Dest, ATL.ElementRefA* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementRefB* cqm(ATL.ElementRefB* _Dest, ATL.ElementRefB* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotA* cqd(ATL.ElementSlotA* _Dest, ATL.ElementSlotA* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotB* cqe(ATL.ElementSlotB* _Dest, ATL.ElementSlotB* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotC* cqf(ATL.ElementSlotC* _Dest, ATL.ElementSlotC* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotD* cqg(ATL.ElementSlotD* _Dest, ATL.ElementSlotD* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotE* cqh(ATL.ElementSlotE* _Dest, ATL.ElementSlotE* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotF* cqi(ATL.ElementSlotF* _Dest, ATL.ElementSlotF* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotG* cqj(ATL.ElementSlotG* _Dest, ATL.ElementSlotG* _Src) => CopyElement(_Dest, _Src);
-    internal static unsafe ATL.ElementSlotH* cqk(ATL.ElementSlotH* _Dest, ATL.ElementSlotH* _Src) => CopyElement(_Dest, _Src);
 }

@@ -97,7 +97,7 @@ internal partial class Module1
         // The safe-delete section lives 4 bytes past the count; its byte at offset 24 is the flag
         // marking it initialized.
         ATL.CComSafeDeleteCriticalSection* ptr = (ATL.CComSafeDeleteCriticalSection*)((IntPtr)b + 4);
-        num = dsg((ATL.CComCriticalSection*)ptr);
+        num = InitCriticalSection((ATL.CComCriticalSection*)ptr);
         // The flag is set only when init returns a non-negative result, so a failed init leaves it
         // clear.
         if (num >= 0)

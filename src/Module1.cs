@@ -26,7 +26,7 @@ internal unsafe partial class Module1
                 _Last = _Last - 1;  // move backwards one at a time
                 // The destination is the first argument and the source is the second, the same
                 // order as in the other copy helpers.
-                cql((ATL.ElementRefA*)((nint)_Last + _Diff), (ATL.ElementRefA*)_Last);
+                CopyElement((ATL.ElementRefA*)((nint)_Last + _Diff), (ATL.ElementRefA*)_Last);
             }
             while (_Last != _First);
         }
@@ -35,7 +35,7 @@ internal unsafe partial class Module1
 
     /// <summary>
     /// This is the same backward copy as above, for RawRecordB elements, done element by element
-    /// through cqm.
+    /// through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordB* CopyBackwardRandomAccessWide(ATL.RawRecordB* _First, ATL.RawRecordB* _Last, ATL.RawRecordB* _Dest, std.random_access_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -50,7 +50,7 @@ internal unsafe partial class Module1
             do
             {
                 _Last = _Last - 1;  // move backwards one at a time
-                cqm((ATL.ElementRefB*)((nint)_Last + _Diff), (ATL.ElementRefB*)_Last);
+                CopyElement((ATL.ElementRefB*)((nint)_Last + _Diff), (ATL.ElementRefB*)_Last);
             }
             while (_Last != _First);
         }
@@ -70,7 +70,7 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordC*)(_Last - 1);
                 _Dest = (ATL.RawRecordC*)(_Dest - 1);
-                cqd((ATL.ElementSlotA*)_Dest, (ATL.ElementSlotA*)_Last);
+                CopyElement((ATL.ElementSlotA*)_Dest, (ATL.ElementSlotA*)_Last);
             }
             while (_Last != _First);
         // _Dest has been moved back once per element, so it now marks the first copied slot.
@@ -78,7 +78,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordD, through cqe.
+    /// This is the same backward copy for RawRecordD, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordD* CopyBackwardForwardB(ATL.RawRecordD* _First, ATL.RawRecordD* _Last, ATL.RawRecordD* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -87,14 +87,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordD*)(_Last - 1);
                 _Dest = (ATL.RawRecordD*)(_Dest - 1);
-                cqe((ATL.ElementSlotB*)_Dest, (ATL.ElementSlotB*)_Last);
+                CopyElement((ATL.ElementSlotB*)_Dest, (ATL.ElementSlotB*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordE, through cqf.
+    /// This is the same backward copy for RawRecordE, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordE* CopyBackwardForwardC(ATL.RawRecordE* _First, ATL.RawRecordE* _Last, ATL.RawRecordE* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -103,14 +103,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordE*)(_Last - 1);
                 _Dest = (ATL.RawRecordE*)(_Dest - 1);
-                cqf((ATL.ElementSlotC*)_Dest, (ATL.ElementSlotC*)_Last);
+                CopyElement((ATL.ElementSlotC*)_Dest, (ATL.ElementSlotC*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordF, through cqg.
+    /// This is the same backward copy for RawRecordF, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordF* CopyBackwardForwardD(ATL.RawRecordF* _First, ATL.RawRecordF* _Last, ATL.RawRecordF* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -119,14 +119,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordF*)(_Last - 1);
                 _Dest = (ATL.RawRecordF*)(_Dest - 1);
-                cqg((ATL.ElementSlotD*)_Dest, (ATL.ElementSlotD*)_Last);
+                CopyElement((ATL.ElementSlotD*)_Dest, (ATL.ElementSlotD*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordG, through cqh.
+    /// This is the same backward copy for RawRecordG, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordG* CopyBackwardForwardE(ATL.RawRecordG* _First, ATL.RawRecordG* _Last, ATL.RawRecordG* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -135,14 +135,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordG*)(_Last - 1);
                 _Dest = (ATL.RawRecordG*)(_Dest - 1);
-                cqh((ATL.ElementSlotE*)_Dest, (ATL.ElementSlotE*)_Last);
+                CopyElement((ATL.ElementSlotE*)_Dest, (ATL.ElementSlotE*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordH, through cqi.
+    /// This is the same backward copy for RawRecordH, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordH* CopyBackwardForwardF(ATL.RawRecordH* _First, ATL.RawRecordH* _Last, ATL.RawRecordH* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -151,14 +151,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordH*)(_Last - 1);
                 _Dest = (ATL.RawRecordH*)(_Dest - 1);
-                cqi((ATL.ElementSlotF*)_Dest, (ATL.ElementSlotF*)_Last);
+                CopyElement((ATL.ElementSlotF*)_Dest, (ATL.ElementSlotF*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordI, through cqj.
+    /// This is the same backward copy for RawRecordI, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordI* CopyBackwardForwardG(ATL.RawRecordI* _First, ATL.RawRecordI* _Last, ATL.RawRecordI* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -167,14 +167,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordI*)(_Last - 1);
                 _Dest = (ATL.RawRecordI*)(_Dest - 1);
-                cqj((ATL.ElementSlotG*)_Dest, (ATL.ElementSlotG*)_Last);
+                CopyElement((ATL.ElementSlotG*)_Dest, (ATL.ElementSlotG*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This is the same backward copy for RawRecordJ, through cqk.
+    /// This is the same backward copy for RawRecordJ, through CopyElement.
     /// </summary>
     internal static unsafe ATL.RawRecordJ* CopyBackwardForwardH(ATL.RawRecordJ* _First, ATL.RawRecordJ* _Last, ATL.RawRecordJ* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordJ*)(_Last - 1);
                 _Dest = (ATL.RawRecordJ*)(_Dest - 1);
-                cqk((ATL.ElementSlotH*)_Dest, (ATL.ElementSlotH*)_Last);
+                CopyElement((ATL.ElementSlotH*)_Dest, (ATL.ElementSlotH*)_Last);
             }
             while (_Last != _First);
         return _Dest;
@@ -200,14 +200,14 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordA*)(_Last - 1);
                 _Dest = (ATL.RawRecordA*)(_Dest - 1);
-                cql((ATL.ElementRefA*)_Dest, (ATL.ElementRefA*)_Last);
+                CopyElement((ATL.ElementRefA*)_Dest, (ATL.ElementRefA*)_Last);
             }
             while (_Last != _First);
         return _Dest;
     }
 
     /// <summary>
-    /// This also walks backwards despite the name. It is the RawRecordB variant through cqm and
+    /// This also walks backwards despite the name. It is the RawRecordB variant through CopyElement and
     /// returns the start of the written block.
     /// </summary>
     internal static unsafe ATL.RawRecordB* CopyForwardWide(ATL.RawRecordB* _First, ATL.RawRecordB* _Last, ATL.RawRecordB* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
@@ -217,7 +217,7 @@ internal unsafe partial class Module1
             {
                 _Last = (ATL.RawRecordB*)(_Last - 1);
                 _Dest = (ATL.RawRecordB*)(_Dest - 1);
-                cqm((ATL.ElementRefB*)_Dest, (ATL.ElementRefB*)_Last);
+                CopyElement((ATL.ElementRefB*)_Dest, (ATL.ElementRefB*)_Last);
             }
             while (_Last != _First);
         return _Dest;
@@ -226,7 +226,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Puts the handle into its empty state, holding a null string pointer.
     /// </summary>
-    internal static unsafe ATL.BstrHandle* bnh(ATL.BstrHandle* _this)
+    internal static unsafe ATL.BstrHandle* InitBstrHandle(ATL.BstrHandle* _this)
     {
         *(char**)_this = null;
         return _this;
@@ -331,7 +331,7 @@ internal unsafe partial class Module1
         // The handler runs only when the byte at offset 68 is zero. Otherwise nothing is done and
         // 0, meaning no error, is returned.
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cwi(_this, CurrentCommand);
+            title_number_type = SetRst(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -346,9 +346,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cwu(_this, CurrentCommand);
+            return QueryFormDat(_this, CurrentCommand);
 
-        return cwj(_this, CurrentCommand);
+        return SetFormDat(_this, CurrentCommand);
     }
 
     /// <summary>
@@ -362,7 +362,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cwv(_this, CurrentCommand);
+            title_number_type = QueryIdn(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -373,7 +373,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cww(_this, CurrentCommand);
+            title_number_type = QueryTst(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -384,9 +384,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cwx(_this, CurrentCommand);
+            return QueryCalcFeed(_this, CurrentCommand);
 
-        return cwk(_this, CurrentCommand);
+        return SetCalcFeed(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -396,7 +396,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cwy(_this, CurrentCommand);
+            title_number_type = QueryFetcSummEvmAllAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -407,9 +407,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cwz(_this, CurrentCommand);
+            return QueryDispWindTabl(_this, CurrentCommand);
 
-        return cwl(_this, CurrentCommand);
+        return SetDispWindTabl(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -419,9 +419,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxa(_this, CurrentCommand);
+            return QuerySensFreqCent(_this, CurrentCommand);
 
-        return cwm(_this, CurrentCommand);
+        return SetSensFreqCent(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -431,9 +431,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxb(_this, CurrentCommand);
+            return QueryDispForm(_this, CurrentCommand);
 
-        return cwn(_this, CurrentCommand);
+        return SetDispForm(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxc(_this, CurrentCommand);
+            title_number_type = QueryFetcSummEvmAllMax(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -454,7 +454,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cwp(_this, CurrentCommand);
+            title_number_type = SetInitImm(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -465,7 +465,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxd(_this, CurrentCommand);
+            title_number_type = QueryFetcSummEvmAllMin(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -476,7 +476,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cwo(_this, CurrentCommand);
+            title_number_type = SetInitRefr(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -498,7 +498,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cyy(_this, CurrentCommand);
+            title_number_type = QueryTracDat(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -509,7 +509,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cyz(_this, CurrentCommand);
+            title_number_type = SetSystPres(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -520,7 +520,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cza(_this, CurrentCommand);
+            title_number_type = SetMmemLoadCfgf(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -531,9 +531,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxs(_this, CurrentCommand);
+            return QueryTrigSeqMod(_this, CurrentCommand);
 
-        return cxg(_this, CurrentCommand);
+        return SetTrigSeqMod(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -543,9 +543,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cyf(_this, CurrentCommand);
+            return QueryInpAtt(_this, CurrentCommand);
 
-        return cye(_this, CurrentCommand);
+        return SetInpAtt(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -555,9 +555,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxr(_this, CurrentCommand);
+            return QueryConfAddr(_this, CurrentCommand);
 
-        return cxi(_this, CurrentCommand);
+        return SetConfAddr(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -567,9 +567,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxt(_this, CurrentCommand);
+            return QuerySensSweTim(_this, CurrentCommand);
 
-        return cxp(_this, CurrentCommand);
+        return SetSensSweTim(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -579,9 +579,9 @@ internal unsafe partial class Module1
             _CxxThrowException(null, null);
 
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            return cxu(_this, CurrentCommand);
+            return QueryInpEattAut(_this, CurrentCommand);
 
-        return cxq(_this, CurrentCommand);
+        return SetInpEattAut(_this, CurrentCommand);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -591,7 +591,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxx(_this, CurrentCommand);
+            title_number_type = QueryFetcSummMerAllAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -602,7 +602,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxz(_this, CurrentCommand);
+            title_number_type = QueryFetcSummPowAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -613,7 +613,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxy(_this, CurrentCommand);
+            title_number_type = QueryFetcSummFerrAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -624,7 +624,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cya(_this, CurrentCommand);
+            title_number_type = QueryFetcSummIqofAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -635,7 +635,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxw(_this, CurrentCommand);
+            title_number_type = QueryFetcSummGimbAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -646,7 +646,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cyb(_this, CurrentCommand);
+            title_number_type = QueryFetcSummQuadAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -657,7 +657,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cyc(_this, CurrentCommand);
+            title_number_type = QueryFetcSummSerrAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -668,7 +668,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cyd(_this, CurrentCommand);
+            title_number_type = QueryFetcSummCresAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -679,12 +679,12 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = cyg(_this, CurrentCommand);
+            title_number_type = SetDispWindSele(_this, CurrentCommand);
         return title_number_type;
     }
 
     /// <summary>
-    /// This uses the same handler, cxw, as DispatchIfFlaggedK.
+    /// This uses the same handler, QueryFetcSummGimbAver, as DispatchIfFlaggedK.
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedO(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
@@ -693,7 +693,7 @@ internal unsafe partial class Module1
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = cxw(_this, CurrentCommand);
+            title_number_type = QueryFetcSummGimbAver(_this, CurrentCommand);
         return title_number_type;
     }
 
@@ -756,8 +756,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// The three fields are cleared before dcf runs, so the fill always starts from an empty
-    /// buffer. dcf receives the source length from offset 4 and the source data from offset 0.
+    /// The three fields are cleared before FillBuffer runs, so the fill always starts from an
+    /// empty buffer. FillBuffer receives the source length from offset 4 and the source data from
+    /// offset 0.
     /// </summary>
     [SpecialName]
     internal static unsafe std.ByteStringBuffer* AssignByteStringBuffer(std.ByteStringBuffer* _this, std.ByteStringBuffer* _Right)
@@ -765,7 +766,7 @@ internal unsafe partial class Module1
         *(int*)((nint)_this + 4) = 0;
         *(int*)_this = 0;
         *(int*)((nint)_this + 8) = 0;
-        dcf(_this, (uint)(*(int*)((nint)_Right + 4)), *(int*)_Right, 1u);
+        FillBuffer(_this, (uint)(*(int*)((nint)_Right + 4)), *(int*)_Right, 1u);
         return _this;
     }
 
@@ -833,7 +834,7 @@ internal unsafe partial class Module1
         {
             uint MyPtr = (uint)(*(int*)_this);
             if (MyPtr != 0u)
-                ecq(MyPtr);
+                FreeMemory(MyPtr);
         }
         *(int*)((nint)_this + 4) = 0;
         *(int*)_this = 0;
@@ -855,7 +856,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// A null source gives an empty handle without any allocation.
     /// </summary>
-    internal static unsafe ATL.BstrHandle* bnh(ATL.BstrHandle* _this, char* pSrc)
+    internal static unsafe ATL.BstrHandle* InitBstrHandle(ATL.BstrHandle* _this, char* pSrc)
     {
         if (pSrc == null)
         {
@@ -865,9 +866,10 @@ internal unsafe partial class Module1
 
         char* bstr = SysAllocString(pSrc);
         *(char**)_this = bstr;
-        // If allocation fails, the handle stays null and bnc receives the HRESULT E_OUTOFMEMORY.
+        // If allocation fails, the handle stays null and ThrowHResult receives the HRESULT
+        // E_OUTOFMEMORY.
         if (bstr == null)
-            bnc(-2147024882);
+            ThrowHResult(-2147024882);
         return _this;
     }
 
@@ -884,7 +886,7 @@ internal unsafe partial class Module1
     /// </summary>
     internal static unsafe sbyte* FaultText(std.runtime_error* _this)
     {
-        return ecw((std.CopyableBlock*)((nint)_this + 12));
+        return GetCString((std.CopyableBlock*)((nint)_this + 12));
     }
 
     /// <summary>
@@ -904,13 +906,13 @@ internal unsafe partial class Module1
     [return: MarshalAs(UnmanagedType.I4)]
     internal static unsafe int ExecuteCommandContext(SymeRel.CScpiSinkFramework* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        return der(CurrentCommand);
+        return DispatchCommand(CurrentCommand);
     }
 
     [return: MarshalAs(UnmanagedType.I4)]
     internal static unsafe int SetRegisterValue(SymeRel.CScpiSinkFramework* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U2)] char iValue, uint i_RegisterSize)
     {
-        return dew(CurrentCommand, iValue, i_RegisterSize);
+        return AnswerRegisterValue(CurrentCommand, iValue, i_RegisterSize);
     }
 
     /// <summary>

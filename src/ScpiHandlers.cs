@@ -110,7 +110,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// *RST, action.
     /// </summary>
-    internal static unsafe int cwi(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetRst(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return RunAction(_this, CurrentCommand, RemoteStandalone.DotNetLink.S__RST);
     }
@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INIT:IMM, action.
     /// </summary>
-    internal static unsafe int cwp(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetInitImm(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return RunAction(_this, CurrentCommand, RemoteStandalone.DotNetLink.S__INIT_IMM);
     }
@@ -126,7 +126,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INIT:REFR, action.
     /// </summary>
-    internal static unsafe int cwo(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetInitRefr(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return RunAction(_this, CurrentCommand, RemoteStandalone.DotNetLink.S__INIT_REFR);
     }
@@ -134,7 +134,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// SYST:PRES, action.
     /// </summary>
-    internal static unsafe int cyz(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetSystPres(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return RunAction(_this, CurrentCommand, RemoteStandalone.DotNetLink.S__SYST_PRES);
     }
@@ -142,7 +142,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// DISP:WIND:SELE, action: the window is the header's suffix.
     /// </summary>
-    internal static unsafe int cyg(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetDispWindSele(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
             return 1;
@@ -154,7 +154,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// MMEM:LOAD:CFGF, setting of a file name.
     /// </summary>
-    internal static unsafe int cza(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetMmemLoadCfgf(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         string Value = null;
         if (ReadTextValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, ref Value) != 0)
@@ -167,7 +167,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CALC:FEED, setting.
     /// </summary>
-    internal static unsafe int cwk(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetCalcFeed(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         string Value = null;
         if (ReadTextValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, ref Value) != 0)
@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CONF:ADDR, setting.
     /// </summary>
-    internal static unsafe int cxi(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetConfAddr(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         string Value = null;
         if (ReadTextValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, ref Value) != 0)
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// *IDN?, text answer.
     /// </summary>
-    internal static unsafe int cwv(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryIdn(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerText(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__IDN, &SetErrorCodeB);
     }
@@ -201,7 +201,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// *TST?, text answer.
     /// </summary>
-    internal static unsafe int cww(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryTst(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerText(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__TST, &SetErrorCodeB);
     }
@@ -209,7 +209,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CALC:FEED?, text answer.
     /// </summary>
-    internal static unsafe int cwx(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryCalcFeed(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerText(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__CALC_FEED, &SetErrorCodeD);
     }
@@ -217,7 +217,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// CONF:ADDR?, text answer.
     /// </summary>
-    internal static unsafe int cxr(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryConfAddr(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerText(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__CONF_ADDR, &SetErrorCodeD);
     }
@@ -225,7 +225,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:EVM:ALL:AVER?
     /// </summary>
-    internal static unsafe int cwy(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummEvmAllAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_EVM_ALL_AVER, &SetErrorCodeB);
     }
@@ -233,7 +233,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:EVM:ALL:MAX?
     /// </summary>
-    internal static unsafe int cxc(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummEvmAllMax(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_EVM_ALL_MAX, &SetErrorCodeB);
     }
@@ -241,7 +241,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:EVM:ALL:MIN?
     /// </summary>
-    internal static unsafe int cxd(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummEvmAllMin(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_EVM_ALL_MIN, &SetErrorCodeB);
     }
@@ -249,7 +249,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:MER:ALL:AVER?
     /// </summary>
-    internal static unsafe int cxx(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummMerAllAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_MER_ALL_AVER, &SetErrorCodeB);
     }
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:POW:AVER?
     /// </summary>
-    internal static unsafe int cxz(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummPowAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_POW_AVER, &SetErrorCodeB);
     }
@@ -265,7 +265,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:FERR:AVER?
     /// </summary>
-    internal static unsafe int cxy(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummFerrAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_FERR_AVER, &SetErrorCodeB);
     }
@@ -273,7 +273,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:IQOF:AVER?
     /// </summary>
-    internal static unsafe int cya(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummIqofAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_IQOF_AVER, &SetErrorCodeB);
     }
@@ -281,7 +281,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:GIMB:AVER? and FETC:SUMM:GIMB?
     /// </summary>
-    internal static unsafe int cxw(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummGimbAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_GIMB_AVER, &SetErrorCodeB);
     }
@@ -289,7 +289,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:QUAD:AVER?
     /// </summary>
-    internal static unsafe int cyb(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummQuadAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_QUAD_AVER, &SetErrorCodeB);
     }
@@ -297,7 +297,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:SERR:AVER?
     /// </summary>
-    internal static unsafe int cyc(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummSerrAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_SERR_AVER, &SetErrorCodeB);
     }
@@ -305,7 +305,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FETC:SUMM:CRES:AVER?
     /// </summary>
-    internal static unsafe int cyd(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFetcSummCresAver(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__FETC_SUMM_CRES_AVER, &SetErrorCodeB);
     }
@@ -313,7 +313,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// SENS:FREQ:CENT?
     /// </summary>
-    internal static unsafe int cxa(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QuerySensFreqCent(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__SENS_FREQ_CENT, &SetErrorCodeD);
     }
@@ -321,7 +321,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// SENS:SWE:TIM?
     /// </summary>
-    internal static unsafe int cxt(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QuerySensSweTim(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         return AnswerDouble(_this, CurrentCommand, RemoteStandalone.DotNetLink.Q__SENS_SWE_TIM, &SetErrorCodeD);
     }
@@ -329,7 +329,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// SENS:FREQ:CENT, setting.
     /// </summary>
-    internal static unsafe int cwm(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetSensFreqCent(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         double Value;
         if (ReadDoubleArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, 0, true) != 0)
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// SENS:SWE:TIM, setting.
     /// </summary>
-    internal static unsafe int cxp(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetSensSweTim(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         double Value;
         if (ReadDoubleArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, 0, true) != 0)
@@ -355,7 +355,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// DISP:WIND:TABL, setting.
     /// </summary>
-    internal static unsafe int cwl(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetDispWindTabl(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         bool Value;
         if (ReadBoolArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, 0, true) != 0)
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// DISP:WIND:TABL?
     /// </summary>
-    internal static unsafe int cwz(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryDispWindTabl(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         bool Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INP:EATT:AUT, setting.
     /// </summary>
-    internal static unsafe int cxq(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetInpEattAut(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         bool Value;
         if (ReadBoolArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, 0, true) != 0)
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INP:EATT:AUT?
     /// </summary>
-    internal static unsafe int cxu(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryInpEattAut(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         bool Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -409,7 +409,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INP:ATT, setting.
     /// </summary>
-    internal static unsafe int cye(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetInpAtt(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ReadIntArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, 0, true) != 0)
@@ -422,7 +422,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// INP:ATT?
     /// </summary>
-    internal static unsafe int cyf(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryInpAtt(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -436,7 +436,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FORM:DAT, setting of ASCII, PACKED, REAL.
     /// </summary>
-    internal static unsafe int cwj(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetFormDat(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ReadKeywordArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, _CHARCONST.IEC_CM_AUTO_ASCII, _CHARCONST.IEC_CM_AUTO_PACKED, _CHARCONST.IEC_CM_AUTO_REAL) != 0)
@@ -449,7 +449,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// FORM:DAT?
     /// </summary>
-    internal static unsafe int cwu(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryFormDat(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -463,7 +463,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// DISP:FORM, setting of SPL, SING.
     /// </summary>
-    internal static unsafe int cwn(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetDispForm(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ReadKeywordArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, _CHARCONST.IEC_CM_AUTO_SPL, _CHARCONST.IEC_CM_AUTO_SING) != 0)
@@ -476,7 +476,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// DISP:FORM?
     /// </summary>
-    internal static unsafe int cxb(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryDispForm(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         short Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -490,7 +490,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// TRIG:SEQ:MOD, setting of IMMEDIATE, EXTERNAL, POWER.
     /// </summary>
-    internal static unsafe int cxg(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int SetTrigSeqMod(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Value;
         if (ReadKeywordArgument((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, &Value, _CHARCONST.IEC_CM_AUTO_IMMEDIATE, _CHARCONST.IEC_CM_AUTO_EXTERNAL, _CHARCONST.IEC_CM_AUTO_POWER) != 0)
@@ -503,7 +503,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// TRIG:SEQ:MOD?
     /// </summary>
-    internal static unsafe int cxs(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryTrigSeqMod(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         short Value;
         if (ValidateNoArgumentsInFramework((SymeRel.CScpiSinkFramework*)_this, CurrentCommand) != 0)
@@ -518,7 +518,7 @@ internal unsafe partial class Module1
     /// TRAC:DAT? TRACEn: the values as an ASCII list, or as a block of 4-byte floats when the
     /// data format allows it.
     /// </summary>
-    internal static unsafe int cyy(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int QueryTracDat(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         int Trace;
         bool bOnlyAscii = false;

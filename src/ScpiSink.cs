@@ -15,7 +15,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Picks the dispatcher for the header at offset 0; an unknown header is error -113.
     /// </summary>
-    internal static unsafe int der(CScpiSinkFramework.CommandExecutionData* CurrentCommand)
+    internal static unsafe int DispatchCommand(CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
         switch (new string((sbyte*)*(int*)CurrentCommand))
         {
@@ -58,7 +58,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Answers iValue masked to its lowest i_RegisterSize bits.
     /// </summary>
-    internal static unsafe int dew(CScpiSinkFramework.CommandExecutionData* CurrentCommand, char iValue, uint i_RegisterSize)
+    internal static unsafe int AnswerRegisterValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, char iValue, uint i_RegisterSize)
     {
         int mask = i_RegisterSize >= 31u ? int.MaxValue : (1 << (int)i_RegisterSize) - 1;
         return ReadIntValue(CurrentCommand, iValue & mask, true);

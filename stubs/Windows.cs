@@ -94,11 +94,6 @@ internal unsafe partial class Module1
         delete((void*)block);
     }
 
-    internal static void ecq(uint block)
-    {
-        FreeMemory(block);
-    }
-
     /// <summary>
     /// A BSTR: the byte count in the 4 bytes before the text, the text zero-terminated.
     /// </summary>
@@ -182,7 +177,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Initialises the section; 0 is S_OK.
     /// </summary>
-    internal static int dsg(ATL.CComCriticalSection* section)
+    internal static int InitCriticalSection(ATL.CComCriticalSection* section)
     {
         criticalSections[(nint)section] = new object();
         return 0;
@@ -211,10 +206,5 @@ internal unsafe partial class Module1
     internal static void ThrowHResult(int hr)
     {
         Marshal.ThrowExceptionForHR(hr);
-    }
-
-    internal static void bnc(int hr)
-    {
-        ThrowHResult(hr);
     }
 }

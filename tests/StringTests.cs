@@ -25,7 +25,7 @@ public unsafe class StringTests
     {
         BstrHandle* handle = (BstrHandle*)Module1.@new(4);
         fixed (char* text = "abc")
-            Module1.bnh(handle, text);
+            Module1.InitBstrHandle(handle, text);
         Assert.Equal(3u, Module1.BstrLength(handle));
 
         char** copy = (char**)Module1.@new(4);
@@ -65,7 +65,7 @@ public unsafe class StringTests
         Assert.Equal(0, *(int*)copy);
         Assert.Equal(0, *(int*)handle);
         Module1.AssignBstrFromAnsi(handle, null);
-        Assert.Equal(0, *(int*)Module1.bnh(handle, null));
+        Assert.Equal(0, *(int*)Module1.InitBstrHandle(handle, null));
         Assert.Equal(0u, Module1.BstrLength(handle));
     }
 

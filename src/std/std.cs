@@ -18,7 +18,7 @@ namespace std
         [SpecialName]
         public unsafe static void CopyAssign(std.CopyableBlock* target, std.CopyableBlock* source)
         {
-            Module1.ecu(target, source);
+            Module1.AssignBlock(target, source);
         }
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace std
         [SpecialName]
         public unsafe static void Destroy(std.CopyableBlock* target)
         {
-            Module1.ecv(target);
+            Module1.DestructBlock(target);
         }
     }
 
@@ -40,7 +40,7 @@ namespace std
         [SpecialName]
         public unsafe static void CopyAssignRecord(std.AssignableRecord* target, std.AssignableRecord* source)
         {
-            Module1.ecx(target, source);
+            Module1.AssignWideString(target, source);
         }
     }
 
@@ -147,7 +147,7 @@ namespace std
         [SpecialName]
         public unsafe static void AssignLinkedRecord(std.LinkedRecord* target, std.LinkedRecord* source)
         {
-            Module1.eed(target, source);
+            Module1.AssignList(target, source);
         }
     }
 
