@@ -113,9 +113,9 @@ partial class Module1
 		// pointers.
 		return (IRSScpiOutputBuffer*)*(int*)((nint)command + 24);
 	}
-	internal static unsafe int ReadDoubleArray(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, double* pd_Values, int i_Count)
+	internal static unsafe int WriteDoubleArray(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, double* pd_Values, int i_Count)
 	{
-		return ReadDoubleArray(CurrentCommand, pd_Values, i_Count);
+		return WriteDoubleArray(CurrentCommand, pd_Values, i_Count);
 	}
 	internal static unsafe int ReadDoubleArgument(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, double* d_Value, int iArgumentIndex, [MarshalAs(UnmanagedType.U1)] bool bFinalArgument)
 	{
@@ -155,25 +155,25 @@ partial class Module1
 	{
 		return ReadBlockDataArgument(CurrentCommand, ppBlockData, iBlockSize, iArgumentIndex, bFinalArgument);
 	}
-	internal static unsafe int ReadDoubleValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, double d_Value, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+	internal static unsafe int WriteDoubleValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, double d_Value, [MarshalAs(UnmanagedType.U1)] bool bComplete)
 	{
-		return ReadDoubleValue(CurrentCommand, d_Value, bComplete);
+		return WriteDoubleValue(CurrentCommand, d_Value, bComplete);
 	}
-	internal static unsafe int ReadIntValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, int iValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+	internal static unsafe int WriteIntValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, int iValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
 	{
-		return ReadIntValue(CurrentCommand, iValue, bComplete);
+		return WriteIntValue(CurrentCommand, iValue, bComplete);
 	}
-	internal static unsafe int ReadBoolValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U1)] bool bValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+	internal static unsafe int WriteBoolValue(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U1)] bool bValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
 	{
-		return ReadBoolValue(CurrentCommand, bValue, bComplete);
+		return WriteBoolValue(CurrentCommand, bValue, bComplete);
 	}
-	internal static unsafe int ReadBinaryData(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+	internal static unsafe int WriteBinaryData(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
 	{
-		return ReadBinaryData(CurrentCommand, pData, iDataSize, bComplete);
+		return WriteBinaryData(CurrentCommand, pData, iDataSize, bComplete);
 	}
-	internal static unsafe int ReadByteBuffer(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+	internal static unsafe int WriteByteBuffer(CScpiSinkFramework* framework, CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
 	{
-		return ReadByteBuffer(CurrentCommand, pData, iDataSize, bComplete);
+		return WriteByteBuffer(CurrentCommand, pData, iDataSize, bComplete);
 	}
 	internal static unsafe int SetMissingParameterError(CScpiSinkFramework.CommandExecutionData* command)
 	{
@@ -492,7 +492,7 @@ partial class Module1
 		return (_GUID*)guid;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsGuidLess(CComGUID* guid, CComGUID* Source)
+	internal unsafe static bool IsGuidEqual(CComGUID* guid, CComGUID* Source)
 	{
 		sbyte* left = (sbyte*)guid;
 		sbyte* right = (sbyte*)Source;
@@ -511,7 +511,7 @@ partial class Module1
 		}
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsGuidLessOrEqual(CComGUID* guid, CComGUID* Source)
+	internal unsafe static bool IsGuidNotEqual(CComGUID* guid, CComGUID* Source)
 	{
 		sbyte* left = (sbyte*)guid;
 		sbyte* right = (sbyte*)Source;
@@ -658,7 +658,7 @@ partial class Module1
 		return iterator;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool CompareListIterators(ListBase.ListIterator* iterator, ListBase.ListIterator* _Right)
+	internal unsafe static bool CompareListIteratorsNotEqual(ListBase.ListIterator* iterator, ListBase.ListIterator* _Right)
 	{
 		uint owner = (uint)(*(int*)iterator);
 		if (owner == 0 || (int)owner != *(int*)_Right)
@@ -773,7 +773,7 @@ partial class Module1
 		*(int*)iterator = (int)_Plist;
 		return iterator;
 	}
-	internal unsafe static uint GetListMagic(ListBase* list)
+	internal unsafe static uint GetListMaxSize(ListBase* list)
 	{
 		return 153391689u;
 	}
@@ -810,7 +810,7 @@ partial class Module1
 	{
 		DestructBlock((CopyableBlock*)((nint)_Ptr + 8));
 	}
-	internal unsafe static uint GetNodeMagic(FrameValue* allocator)
+	internal unsafe static uint GetNodeMaxSize(FrameValue* allocator)
 	{
 		return 153391689u;
 	}
@@ -958,20 +958,20 @@ partial class Module1
 		AppAnswer = new bool[0];
 	}
 	/// <summary>
-	/// Every overload returns false and leaves pOuptutString unwritten.
+	/// Every overload returns false and leaves pOutputString unwritten.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ConvertEnumToChar(int ValToRead, sbyte* pOuptutString)
+	internal unsafe static bool ConvertEnumToChar(int ValToRead, sbyte* pOutputString)
 	{
 		return false;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ConvertEnumToChar(ref string ValToRead, sbyte* pOuptutString)
+	internal unsafe static bool ConvertEnumToChar(ref string ValToRead, sbyte* pOutputString)
 	{
 		return false;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool ConvertEnumToChar([MarshalAs(UnmanagedType.U1)] bool ValToRead, sbyte* pOuptutString)
+	internal unsafe static bool ConvertEnumToChar([MarshalAs(UnmanagedType.U1)] bool ValToRead, sbyte* pOutputString)
 	{
 		return false;
 	}

@@ -190,10 +190,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// Despite the name, this walks from _Last down to _First and fills the destination from its
-    /// end. It returns the start of the filled block.
+    /// This walks from _Last down to _First and fills the destination from its end. It returns the
+    /// start of the filled block.
     /// </summary>
-    internal static unsafe ATL.RawRecordA* CopyForwardRecords(ATL.RawRecordA* _First, ATL.RawRecordA* _Last, ATL.RawRecordA* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
+    internal static unsafe ATL.RawRecordA* CopyBackwardForwardRecords(ATL.RawRecordA* _First, ATL.RawRecordA* _Last, ATL.RawRecordA* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
         if (_First != _Last)
             do
@@ -207,10 +207,10 @@ internal unsafe partial class Module1
     }
 
     /// <summary>
-    /// This also walks backwards despite the name. It is the RawRecordB variant through CopyElement and
-    /// returns the start of the written block.
+    /// This is the same backward copy for RawRecordB, through CopyElement. It returns the start of
+    /// the written block.
     /// </summary>
-    internal static unsafe ATL.RawRecordB* CopyForwardWide(ATL.RawRecordB* _First, ATL.RawRecordB* _Last, ATL.RawRecordB* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
+    internal static unsafe ATL.RawRecordB* CopyBackwardForwardWide(ATL.RawRecordB* _First, ATL.RawRecordB* _Last, ATL.RawRecordB* _Dest, std.forward_iterator_tag _5, std._Nonscalar_ptr_iterator_tag _6, std._Range_checked_iterator_tag _7)
     {
         if (_First != _Last)
             do
@@ -325,14 +325,14 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedA(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         // The handler runs only when the byte at offset 68 is zero. Otherwise nothing is done and
         // 0, meaning no error, is returned.
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetRst(_this, CurrentCommand);
-        return title_number_type;
+            result = SetRst(_this, CurrentCommand);
+        return result;
     }
 
     /// <summary>
@@ -358,23 +358,23 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedA(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryIdn(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryIdn(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedB(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryTst(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryTst(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -392,12 +392,12 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedC(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummEvmAllAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummEvmAllAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -439,45 +439,45 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedD(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummEvmAllMax(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummEvmAllMax(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedB(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetInitImm(_this, CurrentCommand);
-        return title_number_type;
+            result = SetInitImm(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedE(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummEvmAllMin(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummEvmAllMin(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedC(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetInitRefr(_this, CurrentCommand);
-        return title_number_type;
+            result = SetInitRefr(_this, CurrentCommand);
+        return result;
     }
 
     /// <summary>
@@ -494,34 +494,34 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedF(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryTracDat(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryTracDat(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedD(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetSystPres(_this, CurrentCommand);
-        return title_number_type;
+            result = SetSystPres(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedE(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetMmemLoadCfgf(_this, CurrentCommand);
-        return title_number_type;
+            result = SetMmemLoadCfgf(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
@@ -587,100 +587,100 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedG(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummMerAllAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummMerAllAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedH(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummPowAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummPowAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedI(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummFerrAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummFerrAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedJ(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummIqofAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummIqofAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedK(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummGimbAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummGimbAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedL(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummQuadAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummQuadAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedM(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummSerrAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummSerrAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedN(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummCresAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummCresAver(_this, CurrentCommand);
+        return result;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfUnflaggedF(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) == 0)
-            title_number_type = SetDispWindSele(_this, CurrentCommand);
-        return title_number_type;
+            result = SetDispWindSele(_this, CurrentCommand);
+        return result;
     }
 
     /// <summary>
@@ -689,12 +689,12 @@ internal unsafe partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
     internal static unsafe int DispatchIfFlaggedO(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand)
     {
-        int title_number_type = 0;
+        int result = 0;
         if (*(int*)((nint)CurrentCommand + 12) == 0)
             _CxxThrowException(null, null);
         if (*(byte*)((nint)CurrentCommand + 68) != 0)
-            title_number_type = QueryFetcSummGimbAver(_this, CurrentCommand);
-        return title_number_type;
+            result = QueryFetcSummGimbAver(_this, CurrentCommand);
+        return result;
     }
 
     internal static unsafe ATL.ObjectRefA* GetObjectRefA(ATL.ObjectHandleA* _this)

@@ -72,8 +72,8 @@ internal unsafe partial class Module1
     {
         sbyte* text = stackalloc sbyte[64];
         if (ConvertEnumToChar(Value, text))
-            return ReadByteBuffer((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, text, new string(text).Length, true);
-        return ReadIntValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+            return WriteByteBuffer((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, text, new string(text).Length, true);
+        return WriteIntValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
     }
 
     private static unsafe int RunAction(SymeRel.CScpiCommandTemplates* _this, SymeRel.CScpiSinkFramework.CommandExecutionData* CurrentCommand, Func<int[], int, bool> action)
@@ -104,7 +104,7 @@ internal unsafe partial class Module1
         InitVal(&Value);
         if (!query(ref Value, SuffixOf(CurrentCommand), SubServiceOf(CurrentCommand)))
             return refused(_this, CurrentCommand);
-        return ReadDoubleValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+        return WriteDoubleValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
     }
 
     /// <summary>
@@ -376,7 +376,7 @@ internal unsafe partial class Module1
         InitVal(&Value);
         if (!RemoteStandalone.DotNetLink.Q__DISP_WIND_TABL(ref Value, SuffixOf(CurrentCommand), SubServiceOf(CurrentCommand)))
             return SetErrorCodeD(_this, CurrentCommand);
-        return ReadBoolValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+        return WriteBoolValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
     }
 
     /// <summary>
@@ -403,7 +403,7 @@ internal unsafe partial class Module1
         InitVal(&Value);
         if (!RemoteStandalone.DotNetLink.Q__INP_EATT_AUT(ref Value, SuffixOf(CurrentCommand), SubServiceOf(CurrentCommand)))
             return SetErrorCodeD(_this, CurrentCommand);
-        return ReadBoolValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+        return WriteBoolValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
     }
 
     /// <summary>
@@ -430,7 +430,7 @@ internal unsafe partial class Module1
         InitVal(&Value);
         if (!RemoteStandalone.DotNetLink.Q__INP_ATT(ref Value, SuffixOf(CurrentCommand), SubServiceOf(CurrentCommand)))
             return SetErrorCodeD(_this, CurrentCommand);
-        return ReadIntValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
+        return WriteIntValue((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, Value, true);
     }
 
     /// <summary>
@@ -534,9 +534,9 @@ internal unsafe partial class Module1
         if (bOnlyAscii)
         {
             fixed (double* values = Value)
-                return ReadDoubleArray((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, values, Value.Length);
+                return WriteDoubleArray((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, values, Value.Length);
         }
         fixed (float* data = Array.ConvertAll(Value, value => (float)value))
-            return ReadBinaryData((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, (sbyte*)data, Value.Length * 4, true);
+            return WriteBinaryData((SymeRel.CScpiSinkFramework*)_this, CurrentCommand, (sbyte*)data, Value.Length * 4, true);
     }
 }

@@ -61,7 +61,7 @@ internal unsafe partial class Module1
     internal static unsafe int AnswerRegisterValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, char iValue, uint i_RegisterSize)
     {
         int mask = i_RegisterSize >= 31u ? int.MaxValue : (1 << (int)i_RegisterSize) - 1;
-        return ReadIntValue(CurrentCommand, iValue & mask, true);
+        return WriteIntValue(CurrentCommand, iValue & mask, true);
     }
 
     /// <summary>
@@ -185,7 +185,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// Appends the bytes as they are to the output buffer, then ',' when the answer goes on.
     /// </summary>
-    internal static unsafe int ReadByteBuffer(CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+    internal static unsafe int WriteByteBuffer(CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         sbyte separator = (sbyte)',';
         AppendOutput(GetOutputBuffer(CurrentCommand), pData, iDataSize);
@@ -197,20 +197,20 @@ internal unsafe partial class Module1
     private static unsafe int WriteText(CScpiSinkFramework.CommandExecutionData* CurrentCommand, string text, bool bComplete)
     {
         fixed (byte* data = Encoding.Latin1.GetBytes(text))
-            return ReadByteBuffer(CurrentCommand, (sbyte*)data, text.Length, bComplete);
+            return WriteByteBuffer(CurrentCommand, (sbyte*)data, text.Length, bComplete);
     }
 
-    internal static unsafe int ReadDoubleValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, double d_Value, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+    internal static unsafe int WriteDoubleValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, double d_Value, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         return WriteText(CurrentCommand, d_Value.ToString(CultureInfo.InvariantCulture), bComplete);
     }
 
-    internal static unsafe int ReadIntValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, int iValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+    internal static unsafe int WriteIntValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, int iValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         return WriteText(CurrentCommand, iValue.ToString(CultureInfo.InvariantCulture), bComplete);
     }
 
-    internal static unsafe int ReadBoolValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U1)] bool bValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+    internal static unsafe int WriteBoolValue(CScpiSinkFramework.CommandExecutionData* CurrentCommand, [MarshalAs(UnmanagedType.U1)] bool bValue, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         return WriteText(CurrentCommand, bValue ? "1" : "0", bComplete);
     }
@@ -218,20 +218,20 @@ internal unsafe partial class Module1
     /// <summary>
     /// A definite-length block: '#', the count of length digits, the length, the bytes.
     /// </summary>
-    internal static unsafe int ReadBinaryData(CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
+    internal static unsafe int WriteBinaryData(CScpiSinkFramework.CommandExecutionData* CurrentCommand, sbyte* pData, int iDataSize, [MarshalAs(UnmanagedType.U1)] bool bComplete)
     {
         string length = iDataSize.ToString(CultureInfo.InvariantCulture);
         WriteText(CurrentCommand, "#" + length.Length + length, true);
-        return ReadByteBuffer(CurrentCommand, pData, iDataSize, bComplete);
+        return WriteByteBuffer(CurrentCommand, pData, iDataSize, bComplete);
     }
 
     /// <summary>
     /// The values, comma-separated; the last completes the answer.
     /// </summary>
-    internal static unsafe int ReadDoubleArray(CScpiSinkFramework.CommandExecutionData* CurrentCommand, double* pd_Values, int i_Count)
+    internal static unsafe int WriteDoubleArray(CScpiSinkFramework.CommandExecutionData* CurrentCommand, double* pd_Values, int i_Count)
     {
         for (int index = 0; index < i_Count; index++)
-            ReadDoubleValue(CurrentCommand, pd_Values[index], index == i_Count - 1);
+            WriteDoubleValue(CurrentCommand, pd_Values[index], index == i_Count - 1);
         return 0;
     }
 }

@@ -68,7 +68,7 @@ public unsafe class ContainerTests
     {
         ListBase.ListIterator* first = Module1.CreateListIterator(NewList(), (ListBase.ListIterator*)Module1.@new(8));
         ListBase.ListIterator* second = Module1.CreateListIterator(NewList(), (ListBase.ListIterator*)Module1.@new(8));
-        Assert.Throws<SEHException>(() => Module1.CompareListIterators(first, second));
+        Assert.Throws<SEHException>(() => Module1.CompareListIteratorsNotEqual(first, second));
         Module1.CreateListIterator((ListBase*)*(int*)first, second);
         Assert.True(Module1.CompareListIteratorsEqual(first, second));
     }

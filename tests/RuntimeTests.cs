@@ -18,9 +18,9 @@ public unsafe class RuntimeTests
         CComGUID* second = (CComGUID*)Module1.@new(16);
         Module1.CreateGuid(first);
         Module1.CreateGuid(second);
-        Assert.False(Module1.IsGuidLess(first, second));
-        Assert.True(Module1.IsGuidLess(first, first));
-        Assert.True(Module1.IsGuidLessOrEqual(first, second));
+        Assert.False(Module1.IsGuidEqual(first, second));
+        Assert.True(Module1.IsGuidEqual(first, first));
+        Assert.True(Module1.IsGuidNotEqual(first, second));
         Assert.NotEqual(Module1.IsGuidLessThan(first, second), Module1.IsGuidLessThan(second, first));
     }
 
