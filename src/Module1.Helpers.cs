@@ -221,7 +221,7 @@ partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsEmpty(PointerSlot* slot)
 	{
-		return (byte)((*(int*)slot == 0) ? 1 : 0) != 0;
+		return *(int*)slot == 0;
 	}
 	internal unsafe static PointerReset* ResetPointer(PointerReset* pointer)
 	{
@@ -461,8 +461,7 @@ partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool VariantShortToBool(short vtb)
 	{
-		int result = ((vtb != 0) ? 1 : 0);
-		return result != 0;
+		return vtb != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsGuidLessWithTable(CStlExtensions.LessGuid* comparer, _GUID* first_guid, _GUID* second_guid)
@@ -665,7 +664,7 @@ partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (byte)((((*(int*)((nint)iterator + 4) == *(int*)((nint)_Right + 4)) ? 1 : 0) == 0) ? 1 : 0) != 0;
+		return *(int*)((nint)iterator + 4) != *(int*)((nint)_Right + 4);
 	}
 	internal unsafe static ListNodeBase._Node** NodePointerSlot(ListNodeBase._Node* _Pnode)
 	{
@@ -726,7 +725,7 @@ partial class Module1
 		{
 			_invalid_parameter_noinfo();
 		}
-		return (byte)((*(int*)((nint)iterator + 4) == *(int*)((nint)_Right + 4)) ? 1 : 0) != 0;
+		return *(int*)((nint)iterator + 4) == *(int*)((nint)_Right + 4);
 	}
 	internal unsafe static ListResetHolder* ResetListHead(ListResetHolder* holder)
 	{

@@ -68,8 +68,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordC*)(_Last - 1);
-                _Dest = (ATL.RawRecordC*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotA*)_Dest, (ATL.ElementSlotA*)_Last);
             }
             while (_Last != _First);
@@ -85,8 +85,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordD*)(_Last - 1);
-                _Dest = (ATL.RawRecordD*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotB*)_Dest, (ATL.ElementSlotB*)_Last);
             }
             while (_Last != _First);
@@ -101,8 +101,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordE*)(_Last - 1);
-                _Dest = (ATL.RawRecordE*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotC*)_Dest, (ATL.ElementSlotC*)_Last);
             }
             while (_Last != _First);
@@ -117,8 +117,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordF*)(_Last - 1);
-                _Dest = (ATL.RawRecordF*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotD*)_Dest, (ATL.ElementSlotD*)_Last);
             }
             while (_Last != _First);
@@ -133,8 +133,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordG*)(_Last - 1);
-                _Dest = (ATL.RawRecordG*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotE*)_Dest, (ATL.ElementSlotE*)_Last);
             }
             while (_Last != _First);
@@ -149,8 +149,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordH*)(_Last - 1);
-                _Dest = (ATL.RawRecordH*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotF*)_Dest, (ATL.ElementSlotF*)_Last);
             }
             while (_Last != _First);
@@ -165,8 +165,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordI*)(_Last - 1);
-                _Dest = (ATL.RawRecordI*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotG*)_Dest, (ATL.ElementSlotG*)_Last);
             }
             while (_Last != _First);
@@ -181,8 +181,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordJ*)(_Last - 1);
-                _Dest = (ATL.RawRecordJ*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementSlotH*)_Dest, (ATL.ElementSlotH*)_Last);
             }
             while (_Last != _First);
@@ -198,8 +198,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordA*)(_Last - 1);
-                _Dest = (ATL.RawRecordA*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementRefA*)_Dest, (ATL.ElementRefA*)_Last);
             }
             while (_Last != _First);
@@ -215,8 +215,8 @@ internal unsafe partial class Module1
         if (_First != _Last)
             do
             {
-                _Last = (ATL.RawRecordB*)(_Last - 1);
-                _Dest = (ATL.RawRecordB*)(_Dest - 1);
+                _Last = _Last - 1;
+                _Dest = _Dest - 1;
                 CopyElement((ATL.ElementRefB*)_Dest, (ATL.ElementRefB*)_Last);
             }
             while (_Last != _First);
