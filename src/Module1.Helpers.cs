@@ -464,7 +464,7 @@ partial class Module1
 		return vtb != 0;
 	}
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal unsafe static bool IsGuidLessWithTable(CStlExtensions.LessGuid* comparer, _GUID* first_guid, _GUID* second_guid)
+	internal unsafe static bool IsGuidLessByComparer(CStlExtensions.LessGuid* comparer, _GUID* first_guid, _GUID* second_guid)
 	{
 		sbyte* left = (sbyte*)first_guid;
 		sbyte* right = (sbyte*)second_guid;

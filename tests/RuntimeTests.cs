@@ -33,8 +33,8 @@ public unsafe class RuntimeTests
         low[0] = 0x01;
         bool highFirst = Module1.IsGuidLessThan((CComGUID*)high, (CComGUID*)low);
         Assert.NotEqual(highFirst, Module1.IsGuidLessThan((CComGUID*)low, (CComGUID*)high));
-        Assert.Equal(highFirst, Module1.IsGuidLessWithTable(null, (_GUID*)high, (_GUID*)low));
-        Assert.False(Module1.IsGuidLessWithTable(null, (_GUID*)high, (_GUID*)high));
+        Assert.Equal(highFirst, Module1.IsGuidLessByComparer(null, (_GUID*)high, (_GUID*)low));
+        Assert.False(Module1.IsGuidLessByComparer(null, (_GUID*)high, (_GUID*)high));
     }
 
     [Fact]
