@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     /// Replaces the part [_First, _Last) of the string, given by the text pointers at offset 4 of
     /// the two iterators, with [_First2, _Last2).
     /// </summary>
-    internal static unsafe CopyableBlock* AssignRangeWideTagged(CopyableBlock* block, StringSpan _First, StringSpan _Last, sbyte* _First2, sbyte* _Last2, input_iterator_tag __unnamed005)
+    internal static unsafe CopyableBlock* ReplaceRangeTagged(CopyableBlock* block, StringSpan _First, StringSpan _Last, sbyte* _First2, sbyte* _Last2, input_iterator_tag __unnamed005)
     {
         int text = *(int*)((nint)block + 4);
         int first = *(int*)((nint)(&_First) + 4);

@@ -331,9 +331,9 @@ partial class Module1
 	{
 		return tag;
 	}
-	internal unsafe static CopyableBlock* AssignRangeWide(CopyableBlock* block, StringSpan _First, StringSpan _Last, sbyte* _First2, sbyte* _Last2)
+	internal unsafe static CopyableBlock* ReplaceRange(CopyableBlock* block, StringSpan _First, StringSpan _Last, sbyte* _First2, sbyte* _Last2)
 	{
-		return AssignRangeWideTagged(block, _First, _Last, _First2, _Last2, default(input_iterator_tag));
+		return ReplaceRangeTagged(block, _First, _Last, _First2, _Last2, default(input_iterator_tag));
 	}
 	/// <summary>
 	/// Adds the distance between the two pointers to *_Off; for example, a 5-byte range moves an

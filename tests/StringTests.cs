@@ -87,7 +87,7 @@ public unsafe class StringTests
         *(int*)((byte*)&first + 4) = *(int*)((byte*)source + 4) + 2;
         *(int*)((byte*)&last + 4) = *(int*)((byte*)source + 4) + 5;
         fixed (byte* insert = Encoding.ASCII.GetBytes("XY"))
-            Module1.AssignRangeWide(source, first, last, (sbyte*)insert, (sbyte*)insert + 2);
+            Module1.ReplaceRange(source, first, last, (sbyte*)insert, (sbyte*)insert + 2);
         Assert.Equal("meXYre", Text(source));
 
         sbyte* text = Module1.GetCString(source);
